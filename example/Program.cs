@@ -8,7 +8,7 @@ public class Example {
 
 	static void Main () {
 		Application.LoadLevel (1);
-		new GameObject ("LanguageController").AddComponent<LanguageLoader> ().IndexSize = 57;
+		new GameObject ("LanguageController").AddComponent<LanguageLoader> ().IndexSize = 58;
 		SoundBox ();
 		new GameObject ("SFX_All");
 		new GameObject ("AddMob").AddComponent<GoogleMobileAdsDemoScript> ();

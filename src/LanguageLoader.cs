@@ -25,7 +25,7 @@ public class LanguageLoader : MonoBehaviour {
 	// Use this for initialization
 	void  Start () {
 				// Every array is sized from IndexSize, set in the Inspector. The tables below
-				// write up to index 56, so IndexSize must be at least 57 or Start throws
+				// write up to index 57, so IndexSize must be at least 58 or Start throws
 				// IndexOutOfRangeException before the language is loaded.
 				UpdateLanguageComplete = new bool[IndexSize];
 		USA =new string[IndexSize];
@@ -104,9 +104,7 @@ public class LanguageLoader : MonoBehaviour {
 		UN_KEY_COMMONLANG[54]=54;
 		UN_KEY_COMMONLANG[55]=55;
 		UN_KEY_COMMONLANG[56]=56;
-		// Index 56 is assigned twice here, so the 57 stays and the 56 is overwritten; no slot then
-		// maps to key "LANG56".
-		UN_KEY_COMMONLANG[56]=57;
+		UN_KEY_COMMONLANG[57]=57;
 
 
 
@@ -174,10 +172,8 @@ public class LanguageLoader : MonoBehaviour {
 
 
 
-		// Both assignments to index 56 run, so only the second text is kept in every language; the
-		// same holds for the Spanish and Portuguese tables.
 		USA[56]="Times Up";
-		USA[56]="Previous Episode";
+		USA[57]="Previous Episode";
 		//Spanish
 
 		Spanish[0]="Jugar";
@@ -242,7 +238,7 @@ public class LanguageLoader : MonoBehaviour {
 
 
 		Spanish[56]="Se acabó el tiempo";
-		Spanish[56]="Anterior Episodio";
+		Spanish[57]="Anterior Episodio";
 
 		//portugal
 		
@@ -307,7 +303,7 @@ public class LanguageLoader : MonoBehaviour {
 
 
 		Portuguese[56]="Tiempo Esgotado";
-		Portuguese[56]="Anterior Episódio";
+		Portuguese[57]="Anterior Episódio";
 
 		
 		// DialogBox
@@ -571,6 +567,7 @@ public class LanguageLoader : MonoBehaviour {
 			// Stores the language written, so the next Start reloads it. Values other than 1..3
 			// match no case but are still saved.
 			PlayerPrefs.SetInt("SelectedLanuuage",AppCount.LanguageSelected);
+			PlayerPrefs.SetInt("GLC",1);
 			AppCount.LanguageChanged=false;
 		}
 	
