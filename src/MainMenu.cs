@@ -188,7 +188,7 @@ public class MainMenu : MonoBehaviour {
 				// unpauses.
 				if(Application.loadedLevel == 4)
 				{
-					((ZoomInOut)Camera.main.gameObject.GetComponent<ZoomInOut> ()).enabled= true;
+					Camera.main.gameObject.GetComponent<ZoomInOut> ().enabled= true;
 					InitallizeGame.BlockColliders(true);
 					BoxObject.animation.Play("GameplaySoundSettingRevers");
 					AppCount.PauseGame=false;
