@@ -237,18 +237,18 @@ public class MainMenu : MonoBehaviour {
 			}
 		}
 	}
-	IEnumerator closebox (GameObject a)
+	IEnumerator closebox (GameObject box)
 	{
 		// Waits for the click sound to finish before hiding, so the sound is not cut off.
 		yield return new WaitForSeconds (audio.clip.length);
-		a.SetActive (false);
+		box.SetActive (false);
 		
 	}
-	IEnumerator playgame (int a)
+	IEnumerator playgame (int level)
 	{
 		// Loading waits for the click clip length; a null clip would throw here.
 		yield return new WaitForSeconds (audio.clip.length);
-		Application.LoadLevel (a);
+		Application.LoadLevel (level);
 		
 	}
 }
